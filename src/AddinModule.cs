@@ -4,7 +4,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using AddinExpress.MSO;
 using System.Runtime.InteropServices;
-using AddinExpress.ToolbarControls;
 
 namespace PriveTra
 {

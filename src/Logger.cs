@@ -11,8 +11,8 @@ namespace PriveTra
         public static void CreateListener(string path)
         {
             TextWriterTraceListener myListener = new TextWriterTraceListener(File.Create(path));
+            // Debug writes to the same listeners as Trace, so adding it to both would log each line twice.
             Trace.Listeners.Add(myListener); Trace.AutoFlush = true;
-            Debug.Listeners.Add(myListener); Debug.AutoFlush = true;
         }
 
         private static String Timestamp()
