@@ -47,7 +47,8 @@ namespace AddinExpress.MSO
         public static void ADXRegister(Type t)
         {
             var module = (ADXAddinModule)Activator.CreateInstance(t);
-            using (RegistryKey key = AddinsKey(module).CreateSubKey(ProgId(t)))
+            using (RegistryKey addins = AddinsKey(module))
+            using (RegistryKey key = addins.CreateSubKey(ProgId(t)))
             {
                 key.SetValue("FriendlyName", module.AddinName);
                 key.SetValue("LoadBehavior", 3);
@@ -56,7 +57,8 @@ namespace AddinExpress.MSO
 
         public static void ADXUnregister(Type t)
         {
-            AddinsKey((ADXAddinModule)Activator.CreateInstance(t)).DeleteSubKeyTree(ProgId(t), false);
+            using (RegistryKey addins = AddinsKey((ADXAddinModule)Activator.CreateInstance(t)))
+                addins.DeleteSubKeyTree(ProgId(t), false);
         }
     }
 
