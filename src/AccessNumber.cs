@@ -46,9 +46,9 @@ namespace PriveTra
             // If the text holds no number in the expected pattern, Number becomes an empty string
             // rather than null.
             this.Number = rxNumber.Match(countryAndNumber).Value;
-            // A match exactly two letters long is treated as a region code and turned into a
-            // display name; RegionInfo throws if the code is not a known region.
-            this.CountryName = (countryCode.Length == 2) ? (new RegionInfo(countryCode)).DisplayName : countryCode.Trim();
+            // A match exactly two letters long is treated as a region code and turned into its
+            // English name; RegionInfo throws if the code is not a known region.
+            this.CountryName = (countryCode.Length == 2) ? (new RegionInfo(countryCode)).EnglishName : countryCode.Trim();
             this.ShowNumber = false;
         }
 
