@@ -62,18 +62,18 @@ namespace PriveTra
         /// <returns> an encoded version of the string. </returns>
         public static string EncodeWithKey(string password, string key)
         {
-            string decodedPassword = "";
+            string encodedPassword = "";
 
             Logger.WriteDebug("Encoding password");
 
             foreach (char c in password)
             {
-                decodedPassword += System.Convert.ToChar(System.Convert.ToInt16(c) ^ short.Parse(key.Trim()));
+                encodedPassword += System.Convert.ToChar(System.Convert.ToInt16(c) ^ short.Parse(key.Trim()));
             }
-            decodedPassword = PasswordUtils.ReverseString(decodedPassword);
+            encodedPassword = PasswordUtils.ReverseString(encodedPassword);
 
             Logger.WriteDebug("Encoded password");
-            return decodedPassword;
+            return encodedPassword;
         }
 
         /// <summary>
