@@ -43,8 +43,7 @@ namespace PriveTra
             using (StreamReader sr = new StreamReader(dataPath))
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(T));
-                T loadedConfig = (T)serializer.Deserialize(sr); 
-                return loadedConfig;
+                return (T)serializer.Deserialize(sr);
             }
         }
 
